@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Physics movement with a fixed speed of 5 units per second.
 /// </summary>
-public class PlayerMoveOld : MonoBehaviour
+public class PlayerMove : MonoBehaviour
 {
     private Vector2 move;
     public Rigidbody2D rb2d;
@@ -12,13 +12,13 @@ public class PlayerMoveOld : MonoBehaviour
 
     private float speed;
 
-    public bool canMoveOld;
+    public bool canMove;
 
     // Start is called before the first frame update
     void Start()
     {
         speed = 5f;
-        canMoveOld = true;
+        canMove = true;
     }
 
     // Update is called once per frame
@@ -29,7 +29,7 @@ public class PlayerMoveOld : MonoBehaviour
     void FixedUpdate()
     {
         // When locked the last velocity is kept, not zeroed.
-        if (canMoveOld)
+        if (canMove)
         {
             moveX = Input.GetAxisRaw("Horizontal");
             moveY = Input.GetAxisRaw("Vertical");
