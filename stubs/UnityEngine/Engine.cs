@@ -181,9 +181,22 @@ namespace UnityEngine
                 script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes)?.Invoke(script, null);
         }
 
+        /// <summary>Calls Start on the scripts of active objects that have not started; returns all those scripts.</summary>
+        static List<MonoBehaviour> StartDue()
+        {
+            var scripts = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<MonoBehaviour>()).ToList();
+            foreach (var script in scripts.Where(s => !s.started))
+            {
+                script.started = true;
+                Call(script, "Start");
+            }
+            return scripts;
+        }
+
         /// <summary>
         /// One frame: Start where it is due, FixedUpdate (not while time stands), Update, the
-        /// coroutines, then what Destroy marked goes and a requested scene loads.
+        /// coroutines, Start for what they made active, then what Destroy marked goes and a requested
+        /// scene loads.
         /// </summary>
         public static void RunFrame()
         {
@@ -193,12 +206,7 @@ namespace UnityEngine
             Input.down = new HashSet<string>(pressed);
             pressed.Clear();
 
-            var scripts = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<MonoBehaviour>()).ToList();
-            foreach (var script in scripts.Where(s => !s.started))
-            {
-                script.started = true;
-                Call(script, "Start");
-            }
+            var scripts = StartDue();
             if (Time.timeScale != 0)
                 scripts.ForEach(s => Call(s, "FixedUpdate"));
             scripts.ForEach(s => Call(s, "Update"));
@@ -212,6 +220,7 @@ namespace UnityEngine
                     routines.Remove(routine);
             }
 
+            StartDue();
             foreach (var o in doomed.OfType<GameObject>())
             {
                 objects.Remove(o);

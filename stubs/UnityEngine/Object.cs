@@ -66,6 +66,7 @@ namespace UnityEngine
         public Component AddComponent(Type type) => Attach((Component)Activator.CreateInstance(type));
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+        public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
         public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
         public bool activeSelf => active;
