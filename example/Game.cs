@@ -78,7 +78,7 @@ public class Game
         {
             Do(words, line);
         }
-        catch (ArgumentException e)
+        catch (Exception e) when (e is ArgumentException || e is FormatException)
         {
             output.WriteLine(e.Message);
             Frame();
@@ -147,12 +147,14 @@ public class Game
             case "leave":
                 var receiver = Live(Word(1));
                 var partner = Live(words.Length > 2 ? words[2] : "player");
-                Collider(partner);
-                EndContacts(c => c.partner == partner && (words[0] == "enter" || c.receiver == receiver));
                 if (words[0] == "enter")
+                {
+                    EndContacts(c => c.partner == partner);
                     Touch(receiver, partner);
-                else
-                    receiver.SendMessage("OnTriggerExit2D", Collider(partner));
+                    break;
+                }
+                contacts.Remove((receiver, partner));
+                receiver.SendMessage("OnTriggerExit2D", Collider(partner));
                 break;
             case "space":
                 StandIn.PressKey("space");

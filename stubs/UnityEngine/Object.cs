@@ -80,10 +80,10 @@ namespace UnityEngine
         public bool SendMessage(string methodName, object value = null)
         {
             bool taken = false;
-            foreach (var script in GetComponents<MonoBehaviour>())
+            foreach (var script in activeInHierarchy ? GetComponents<MonoBehaviour>() : new MonoBehaviour[0])
             {
                 var method = script.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (method == null || !activeInHierarchy)
+                if (method == null)
                     continue;
                 method.Invoke(script, method.GetParameters().Length == 0 ? null : new[] { value });
                 taken = true;
