@@ -32,7 +32,7 @@ namespace UnityEngine
             clone.transform.position = original.transform.position;
             clone.transform.SetParent(parent, worldPositionStays);
             foreach (var c in original.GetComponents<Component>().Where(c => !(c is Transform)))
-                clone.Attach(c.CopyFor(clone));
+                clone.Attach(c.Copy());
             return clone;
         }
 
@@ -99,7 +99,7 @@ namespace UnityEngine
         public override string name { get => gameObject.name; set => gameObject.name = value; }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
 
-        internal virtual Component CopyFor(GameObject owner) => (Component)MemberwiseClone();
+        internal virtual Component Copy() => (Component)MemberwiseClone();
     }
 
     public class Behaviour : Component { }
@@ -110,9 +110,9 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) => StandIn.StartRoutine(this, routine);
 
-        internal override Component CopyFor(GameObject owner)
+        internal override Component Copy()
         {
-            var copy = (MonoBehaviour)base.CopyFor(owner);
+            var copy = (MonoBehaviour)base.Copy();
             copy.started = false;
             return copy;
         }
