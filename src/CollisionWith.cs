@@ -63,8 +63,8 @@ public class CollisionWith : MonoBehaviour, IBeginDragHandler, IEndDragHandler, 
         tabela.Add(kvadr8.GetComponent<RectTransform>().position.x);
         tabela.Add(kvadr8.GetComponent<RectTransform>().position.y);
 
-        // spust is only set on a drop with st_kvadrata from 1 to 8, and exits reset the slot to 0
-        // only while no column is dragged.
+        // spust is only set on a drop with st_kvadrata from 1 to 8, and only that slot's own exit
+        // resets it to 0, never while a column is dragged.
         if (spust)
         {
             transform.position = new Vector2(tabela[(2 * st_kvadrata) - 2], tabela[(2 * st_kvadrata) - 1]);
@@ -152,7 +152,7 @@ public class CollisionWith : MonoBehaviour, IBeginDragHandler, IEndDragHandler, 
 
     public void OnTriggerExit2D(Collider2D other)
     {
-        if (!move1.premik1 && !move2.premik2 && !move3.premik3 && !move4.premik4)
+        if (!move1.premik1 && !move2.premik2 && !move3.premik3 && !move4.premik4 && other.name == "kvadr" + st_kvadrata)
         {
             isTouchingDropArea = false;
             st_kvadrata = 0;

@@ -274,7 +274,7 @@ public class Jobs : Play
         Start("3.level", Knight, new[] { "click Naloga_izbire ChoiceOption1", "drag ploscica1 kvadr3" });
         var tile = O("ploscica1").transform;
         Assert.Equal((200f, 0f), (tile.position.x, tile.position.y));
-        Run("drag Stolpec2 250 50");
+        Run("leave ploscica1 kvadr4", "drag Stolpec2 250 50");
         Assert.Equal((250f, 50f), (tile.position.x, tile.position.y));
         Run("drag ploscica2 33 33");
         Assert.Equal((33f, 33f), (O("ploscica2").transform.position.x, O("ploscica2").transform.position.y));
