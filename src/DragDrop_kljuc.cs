@@ -61,7 +61,9 @@ public class DragDrop_kljuc : MonoBehaviour, IBeginDragHandler, IDragHandler, IE
 
     public void OnTriggerExit2D(Collider2D other)
     {
-         // Any exit clears the flag.
-         isTouchingDropArea = false;
+        if (other.name == "Zaklenjena_omara")
+        {
+            isTouchingDropArea = false;
+        }
     }
 }

@@ -59,7 +59,9 @@ public class DragDrop_knjiga : MonoBehaviour, IDragHandler, IBeginDragHandler, I
      }
      public void OnTriggerExit2D(Collider2D other)
      {
-         // Any exiting collider clears the flag, not only Naloga_vitez.
-         isTouchingDropArea = false;
+         if(other.name == "Naloga_vitez")
+         {
+            isTouchingDropArea = false;
+         }
      }
 }

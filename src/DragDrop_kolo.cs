@@ -57,11 +57,11 @@ public class DragDrop_kolo : MonoBehaviour, IBeginDragHandler, IEndDragHandler, 
         }
     }
 
-    /// <summary>
-    /// Any trigger leaving clears the flag, not only "Naloga_kamin".
-    /// </summary>
     public void OnTriggerExit2D(Collider2D other)
     {
+        if (other.name == "Naloga_kamin")
+        {
             isTouchingDropArea = false;
+        }
     }
 }

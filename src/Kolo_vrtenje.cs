@@ -33,7 +33,7 @@ public class Kolo_vrtenje : MonoBehaviour
     {
         // Get mouse position in world coordinates
         Vector3 mousePosition = Input.mousePosition;
-        mousePosition.z = cam.transform.position.y - transform.position.y;
+        mousePosition.z = transform.position.z - cam.transform.position.z;
         Vector3 mousePositionInWorld = cam.ScreenToWorldPoint(mousePosition);
 
         // Calculate the rotation angle

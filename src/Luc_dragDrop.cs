@@ -60,7 +60,9 @@ public class Luc_dragDrop : MonoBehaviour, IBeginDragHandler, IDragHandler, IEnd
 
     public void OnTriggerExit2D(Collider2D other)
     {
-        // Any exit clears the flag, even from an unrelated collider.
-        isTouchingDropArea = false;
+        if (other.name == "notranjost_omare")
+        {
+            isTouchingDropArea = false;
+        }
     }
 }

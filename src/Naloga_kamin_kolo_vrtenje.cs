@@ -30,9 +30,8 @@ public class Naloga_kamin_kolo_vrtenje : MonoBehaviour
     void RotateObject()
     {
         Vector3 mousePos = Input.mousePosition;
-        // Depth for ScreenToWorldPoint is taken from the vertical distance between camera and
-        // object.
-        mousePos.z = cam.transform.position.y - transform.position.y;
+        // Depth for ScreenToWorldPoint is the distance from the camera to the object along z.
+        mousePos.z = transform.position.z - cam.transform.position.z;
         Vector3 objectPos = cam.ScreenToWorldPoint(mousePos);
         // Atan2 of the offset gives the heading in degrees; for a mouse straight above, the angle
         // is 0.

@@ -61,8 +61,10 @@ public class Ogledalo_dragDrop : MonoBehaviour, IBeginDragHandler, IDragHandler,
 
     public void OnTriggerExit2D(Collider2D other)
     {
-        Debug.Log("we are NOT over drop area");
-        // Clears on any exit, not only from the task panel.
-        isTouchingDropArea = false;
+        if(other.name == "Naloga_luc")
+        {
+            Debug.Log("we are NOT over drop area");
+            isTouchingDropArea = false;
+        }
     }
 }

@@ -37,13 +37,13 @@ public class Omara_odpri : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.Space) && WalkedOverObject)
         {
            
-            // Set on every press, even when the conditions below fail.
-            omara_odpri_se = true;
+            // Cleared on every press, so a refused press still needs re-entry.
             WalkedOverObject = false;
 
             // Needs the lit lamp, and skips once the cupboard password is solved.
             if (!zapri.zapri_omaro && resil_luc.pravilno_luc)
             {
+                omara_odpri_se = true;
                 musicOmara.SetActive(true);
                 premikanje.canMove = false;
                 // The two second wait lets the opening sound play before the interior appears; it

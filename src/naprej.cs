@@ -18,6 +18,7 @@ public class naprej : MonoBehaviour
     public void NextSentence()
     {
         textDisplay.text = "";
+        StopAllCoroutines();
         StartCoroutine(Type());
     }
 

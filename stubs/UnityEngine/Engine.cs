@@ -166,6 +166,8 @@ namespace UnityEngine
             return new Coroutine();
         }
 
+        internal static void StopRoutines(MonoBehaviour owner) => routines.RemoveAll(r => r.owner == owner);
+
         static bool Step(Routine routine)
         {
             if (!routine.body.MoveNext())

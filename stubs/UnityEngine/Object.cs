@@ -109,6 +109,7 @@ namespace UnityEngine
         internal bool started;
 
         public Coroutine StartCoroutine(IEnumerator routine) => StandIn.StartRoutine(this, routine);
+        public void StopAllCoroutines() => StandIn.StopRoutines(this);
 
         internal override Component Copy()
         {
