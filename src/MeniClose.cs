@@ -7,8 +7,8 @@ public class MeniClose : MonoBehaviour
 
     public void ClosePanel()
     {
-        // Unity's bool cast is false for destroyed objects as well as null.
-        if ((bool)Panel_meni)
+        // Unity's bool conversion is false for destroyed objects as well as null.
+        if (Panel_meni)
         {
             Panel_meni.SetActive(false);
             // Undoes the pause set when the menu was opened.

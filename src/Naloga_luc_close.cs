@@ -8,8 +8,8 @@ public class Naloga_luc_close : MonoBehaviour
 
     public void ClosePanel()
     {
-        // Unity's bool cast is false for destroyed objects as well as null.
-        if ((bool)Naloga_luc)
+        // Unity's bool conversion is false for destroyed objects as well as null.
+        if (Naloga_luc)
         {
             Naloga_luc.SetActive(false);
             premikanje.canMove = true;

@@ -7,8 +7,8 @@ public class NamigClose : MonoBehaviour
 
     public void ClosePanel()
     {
-        // Unity's bool cast is false for destroyed objects as well as null.
-        if ((bool)Panel_namig)
+        // Unity's bool conversion is false for destroyed objects as well as null.
+        if (Panel_namig)
         {
             Panel_namig.SetActive(false);
             // Undoes the pause set when the hint panel was opened.

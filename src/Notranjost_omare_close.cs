@@ -7,7 +7,7 @@ public class Notranjost_omare_close : MonoBehaviour
 
     public void ClosePanel()
     {
-        if ((bool)notranjost_omare)
+        if (notranjost_omare)
         {
            notranjost_omare.SetActive(false);
            // Resumes time even though opening this panel does not pause it.
