@@ -66,7 +66,7 @@ public class Naloga_kamin_kolo_vrtenjeUI : EventTrigger
         RectTransformUtility.ScreenPointToLocalPointInRectangle((RectTransform)myCanvas.transform, Input.mousePosition, myCanvas.worldCamera, out uiOffset);
         Vector3 mousePos = Input.mousePosition;
         mousePos.z = ((myCanvas.transform.TransformPoint(uiOffset).y) - (myCanvas.transform.TransformPoint(uiOffset).y));
-        Vector3 objectPos = cam.ScreenToWorldPoint(mousePos);
+        cam.ScreenToWorldPoint(mousePos);
 
         transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(0, 0, kot.angle), rotationSpeed * Time.deltaTime);
     }

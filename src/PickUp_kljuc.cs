@@ -28,7 +28,7 @@ public class PickUp_kljuc : MonoBehaviour
                     player_script.polno[i] = true;
                     // Spawned under the slot, so its name gets "(Clone)", which the cupboard
                     // lookup depends on.
-                    GameObject inv_raz = Instantiate(kljuc_prefab, player_script.slots[i].transform, false);
+                    Instantiate(kljuc_prefab, player_script.slots[i].transform, false);
                     Destroy(gameObject);
                     WalkedOverObject = false;
                     break;

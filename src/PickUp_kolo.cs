@@ -25,7 +25,7 @@ public class PickUp_kolo : MonoBehaviour
                 {
                     player_script.polno[i] = true;
                     // The name "kolo_prefab(Clone)" is what the wheel scripts search for.
-                    GameObject inv_raz = Instantiate(kolo_prefab, player_script.slots[i].transform, false);
+                    Instantiate(kolo_prefab, player_script.slots[i].transform, false);
                     Destroy(gameObject);
                     WalkedOverObject = false;
                     break;
